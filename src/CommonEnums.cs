@@ -1,1 +1,3 @@
 using System.Collections.Generic; using System.ComponentModel; namespace quaviVio.DataModel { public enum RateTypeType : byte { Hourly = 1, Flat } public enum BillingStatusType : byte { Billable = 0, DoNotBill, NoCharge, Override } public enum CustomerStatus { valid = 0, noSubscription, wasDeleted, badOrMissingOnlineDBID, missing } public enum RateSourceType { User = 0, Client, Activity } public enum SlipStatusType { Completed = 0, Incomplete, NeedsApproval, ApprovalRejected } public enum SlipCreateType { Normal = 0, Dial, Email } }
+
+namespace quaviVio.DataModel { public enum SlipType { All = 0, Time, Expense } }

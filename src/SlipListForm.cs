@@ -13,7 +13,6 @@ using Timer = System.Timers.Timer;
 using quaviVio.Database;
 using quaviVio.DataModel;
 using quaviVio.Managers;
-using quaviVio.Models;
 using quaviVio.Online.Networking;
 using quaviVio.Reporting;
 namespace quaviVio
@@ -488,7 +487,7 @@ namespace quaviVio
                 {
                     if (IncludeSlip(slip))
                     {
-                        if (slip.BillingStatus - 1 == (int)SlipBillableType.Billable || slip.BillingStatus - 1 == (int)SlipBillableType.AlreadyBilled)
+                        if (slip.BillingStatus - 1 == (int)BillingStatusType.Billable || slip.BillingStatus - 1 == (int)BillingStatusType.Override)
                         {
                             slipCountBillable++;
                             if (!slip.IsExpense)
@@ -1725,16 +1724,16 @@ namespace quaviVio
         }
 
         /// <summary>
-        /// Adds one slip to the running totals. Billable and AlreadyBilled slips go to the billable
+        /// Adds one slip to the running totals. Billable and Override slips go to the billable
         /// side and everything else to the unbillable side. Hours come only from time slips;
         /// expense slips add to the count and charges only.
         /// </summary>
         void AddSlipToTotals(SlipDataClass slip)
         {
-            // BillingStatus is compared one lower than the SlipBillableType values, so it counts
+            // BillingStatus is compared one lower than the BillingStatusType values, so it counts
             // from 1 where the enum counts from 0. Any new billing status must keep that offset
             // here, in SubtractSlipFromTotals and in UpdateTotalsOld.
-            if (slip.BillingStatus - 1 == (int)SlipBillableType.Billable || slip.BillingStatus - 1 == (int)SlipBillableType.AlreadyBilled)
+            if (slip.BillingStatus - 1 == (int)BillingStatusType.Billable || slip.BillingStatus - 1 == (int)BillingStatusType.Override)
             {
                 slipCountBillable++;
                 if (!slip.IsExpense)
@@ -1780,7 +1779,7 @@ namespace quaviVio
         /// </summary>
         void SubtractSlipFromTotals(SlipDataClass slip)
         {
-            if (slip.BillingStatus - 1 == (int)SlipBillableType.Billable || slip.BillingStatus - 1 == (int)SlipBillableType.AlreadyBilled)
+            if (slip.BillingStatus - 1 == (int)BillingStatusType.Billable || slip.BillingStatus - 1 == (int)BillingStatusType.Override)
             {
                 slipCountBillable--;
                 if (!slip.IsExpense)

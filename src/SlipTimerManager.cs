@@ -2,7 +2,6 @@ using System;
 using System.Windows.Threading;
 using quaviVio.Database;
 using quaviVio.DataModel;
-using quaviVio.Utilities;
 
 
 /*

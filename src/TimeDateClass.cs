@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace quaviVio {
+namespace quaviVio.DataModel {
     public class TimeDateClass {
         /// <summary>
         /// Returns a day number where 1900-01-01 is 2, so 1900-01-02 gives 3; partial days are

@@ -221,14 +221,14 @@ namespace quaviVio
 
                 // Approval counts are independent of billing status, and a status outside these
                 // three values is counted in none of them.
-                slipCountApproved += (!slip.IsExpense && slip.Status == (int)SlipStatusType.Approved) ? 1 : 0;
-                slipCountExpenseApproved += (slip.IsExpense && slip.Status == (int)SlipStatusType.Approved) ? 1 : 0;
+                slipCountApproved += (!slip.IsExpense && slip.Status == (int)SlipStatusType.Completed) ? 1 : 0;
+                slipCountExpenseApproved += (slip.IsExpense && slip.Status == (int)SlipStatusType.Completed) ? 1 : 0;
                 
-                slipCountPending += (!slip.IsExpense && slip.Status == (int)SlipStatusType.PendingReview) ? 1 : 0;
-                slipCountExpensePending += (slip.IsExpense && slip.Status == (int)SlipStatusType.PendingReview) ? 1 : 0;
+                slipCountPending += (!slip.IsExpense && slip.Status == (int)SlipStatusType.NeedsApproval) ? 1 : 0;
+                slipCountExpensePending += (slip.IsExpense && slip.Status == (int)SlipStatusType.NeedsApproval) ? 1 : 0;
                 
-                slipCountRejected += (!slip.IsExpense && slip.Status == (int)SlipStatusType.Rejected) ? 1 : 0;
-                slipCountExpenseRejected += (slip.IsExpense && slip.Status == (int)SlipStatusType.Rejected) ? 1 : 0;
+                slipCountRejected += (!slip.IsExpense && slip.Status == (int)SlipStatusType.ApprovalRejected) ? 1 : 0;
+                slipCountExpenseRejected += (slip.IsExpense && slip.Status == (int)SlipStatusType.ApprovalRejected) ? 1 : 0;
 
             }
         }

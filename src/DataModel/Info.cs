@@ -57,7 +57,7 @@ namespace quaviVio.DataModel
         /// Copies every calculated field from the settings object; the stored INFO fields above are
         /// left untouched.
         /// </summary>
-        public void setSettings(quaviVio.Database.SettingsDataClass settings)
+        public void setSettings(SettingsDataClass settings)
         {
             timeIncrement = settings.timeIncrement;
             decimalTime = settings.decimalTime;
@@ -73,9 +73,9 @@ namespace quaviVio.DataModel
         /// <summary>
         /// Builds a fresh SettingsDataClass from the calculated fields, the mirror of setSettings.
         /// </summary>
-        public quaviVio.Database.SettingsDataClass getSettings()
+        public SettingsDataClass getSettings()
         {
-            quaviVio.Database.SettingsDataClass settings = new quaviVio.Database.SettingsDataClass
+            SettingsDataClass settings = new SettingsDataClass
             {
                 timeIncrement = timeIncrement,
                 decimalTime = decimalTime,

@@ -279,7 +279,7 @@ namespace quaviVio.DataModel
             StartDate = quaviVio.DataModel.TimeDateClass.daysSince1900(System.DateTime.Today).ToString();
             EndDate = quaviVio.DataModel.TimeDateClass.daysSince1900(System.DateTime.Today).ToString();
             // Remembered dates apply only to plain new slips, so other create types keep today.
-            if (Properties.Settings.Default.SettingCopyDates && createOption == SlipCreateType.New) // When importing from an email we want the current date.
+            if (Properties.Settings.Default.SettingCopyDates && createOption == SlipCreateType.Normal) // When importing from an email we want the current date.
             {
                 if (Properties.Settings.Default.SettingCopyStartDate != null && Properties.Settings.Default.SettingCopyStartDate.Length > 0)
                 {
@@ -455,17 +455,17 @@ namespace quaviVio.DataModel
 
                 if (!ChBillingStatus)
                 {
-                    BillingStatus = (int)BillingStatusType.Billable;
+                    BillingStatus = (int)BillingStatusType.Billable + 1;
                     // Order matters: no-charge clients force Do Not Bill, overhead clients stay
                     // Billable, and only other clients take the activity default, which is used
                     // only when above 0.
                     if (client.DEFNOCHARGE.ToUpper().Equals("YES"))
                     {
-                        BillingStatus = (int)BillingStatusType.DoNotBill;
+                        BillingStatus = (int)BillingStatusType.DoNotBill + 1;
                     }
                     else if (client.Overhead == true)
                     {
-                        BillingStatus = (int)BillingStatusType.Billable;
+                        BillingStatus = (int)BillingStatusType.Billable + 1;
                     }
                     else if (Activity() != null && Activity().DEFBS != null)
                     {
@@ -527,11 +527,11 @@ namespace quaviVio.DataModel
                     {
                         if (Client().Overhead == true)
                         {
-                            BillingStatus = (int)BillingStatusType.DoNotBill;
+                            BillingStatus = (int)BillingStatusType.DoNotBill + 1;
                         }
                         else
                         {
-                            BillingStatus = (int)BillingStatusType.NoCharge;
+                            BillingStatus = (int)BillingStatusType.NoCharge + 1;
                         }
                     }
                     else if (activity.DEFBS != null)
@@ -833,7 +833,8 @@ namespace quaviVio.DataModel
 
         public string BillingStatusName()
         {
-            switch (BillingStatus)
+            // Stored billing status counts from 1, one higher than the enum.
+            switch (BillingStatus - 1)
             {
                 case (byte)BillingStatusType.Billable:
                     return "Billable";

@@ -1,0 +1,45 @@
+using System;
+using System.Windows.Forms;
+
+using quaviVio.Managers;
+
+namespace quaviVio
+{
+    /// <summary>
+    /// The MDI main window. Scaling is set up here, before any other form loads, because every
+    /// scaled size is 0 until then.
+    /// </summary>
+    public partial class MainForm : Form
+    {
+        public MainForm()
+        {
+            ScaleManager.Manager.SetupScaling(this);
+            InitializeComponent();
+        }
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            // Carries the keychain over from an earlier version once.
+            KeychainManager.upgradeKeychain();
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Running timers are stopped and their time saved when the program closes.
+            SlipTimerManager.Instance.StopAllTimers();
+        }
+
+        private void slipsListMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void settingsMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void exitMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

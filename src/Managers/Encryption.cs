@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace quaviVio.Managers
+{
+    /// <summary>
+    /// AES encryption of the keychain's values with a key tied to this user on this machine. The
+    /// result is Base64 text: a fresh IV followed by the cipher text.
+    /// </summary>
+    public static class Encryption
+    {
+        private static readonly byte[] salt = Encoding.UTF8.GetBytes("quaviVio.Keychain");
+
+        private static byte[] Key()
+        {
+            using (var derive = new Rfc2898DeriveBytes(Environment.UserName + "@" + Environment.MachineName, salt, 10000))
+            {
+                return derive.GetBytes(32);
+            }
+        }
+
+        public static string Encrypt(string plainText)
+        {
+            if (string.IsNullOrEmpty(plainText))
+                return plainText;
+
+            using (Aes aes = Aes.Create())
+            {
+                aes.Key = Key();
+                aes.GenerateIV();
+                using (MemoryStream output = new MemoryStream())
+                {
+                    output.Write(aes.IV, 0, aes.IV.Length);
+                    using (CryptoStream crypto = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write))
+                    {
+                        byte[] data = Encoding.UTF8.GetBytes(plainText);
+                        crypto.Write(data, 0, data.Length);
+                    }
+                    return Convert.ToBase64String(output.ToArray());
+                }
+            }
+        }
+
+        public static string Decrypt(string cipherText)
+        {
+            if (string.IsNullOrEmpty(cipherText))
+                return cipherText;
+
+            byte[] data = Convert.FromBase64String(cipherText);
+            using (Aes aes = Aes.Create())
+            {
+                byte[] iv = new byte[aes.BlockSize / 8];
+                Array.Copy(data, iv, iv.Length);
+                aes.Key = Key();
+                aes.IV = iv;
+                using (ICryptoTransform decryptor = aes.CreateDecryptor())
+                {
+                    byte[] plain = decryptor.TransformFinalBlock(data, iv.Length, data.Length - iv.Length);
+                    return Encoding.UTF8.GetString(plain);
+                }
+            }
+        }
+    }
+}

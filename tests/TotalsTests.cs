@@ -1,0 +1,49 @@
+using System;
+using Xunit;
+using quaviVio.DataModel;
+
+namespace quaviVio.Tests
+{
+    public class TotalsTests : TestDatabase
+    {
+        [Fact]
+        public void UserSummaryTotalsTheUsersSlipsInTheDatabase()
+        {
+            var user = AddUser(2, "Bo", "50");
+            AddSlip(2, DateTime.Today, 3600, s => { s.UnbillableTime = 900; s.Status = (int)SlipStatusType.NeedsApproval; });
+            AddSlip(2, DateTime.Today, 0, s => { s.IsExpense = true; s.Quantity = 2; s.Price = 10; s.BillingStatus = 2; });
+            AddSlip(2, DateTime.Today, 1800, s => s.BillingStatus = 4);
+            AddSlip(9, DateTime.Today, 7200);
+
+            var summary = new UserSummaryClass { user = user, slipType = (int)SlipType.All };
+            summary.RefreshSlips(null);
+            summary.UpdateTotals();
+
+            Assert.Equal(3, summary.slipCount);
+            Assert.Equal(2, summary.slipCountBillable);
+            Assert.Equal(1, summary.slipCountExpenseUnbillable);
+            Assert.Equal(3600 + 1800 - 900, summary.slipHoursBillable);
+            Assert.Equal(900, summary.slipHoursUnbillable);
+            Assert.Equal(75m, summary.billableCharges);
+            Assert.Equal(20m, summary.unbillableCharges);
+            Assert.Equal(1, summary.pendingCount);
+            Assert.Equal("Pending", summary.StatusName());
+
+            summary.slipType = (int)SlipType.Expense;
+            Assert.Equal(1, summary.slipCount);
+            Assert.Equal("", summary.TotalHours());
+        }
+
+        [Fact]
+        public void StopAllTimersStopsRunningSlipsInTheDatabase()
+        {
+            var slip = AddSlip(1, DateTime.Today, 100, s => { s.TimerOn = true; s.TimerDateTime = (int)DateTime.Now.TimeOfDay.TotalSeconds - 60; });
+
+            SlipTimerManager.Instance.StopAllTimers();
+
+            var stored = database.RefreshSlip(new SlipDataClass { RECID = slip.RECID });
+            Assert.False(stored.TimerOn);
+            Assert.InRange(stored.Time, 160, 170);
+        }
+    }
+}
