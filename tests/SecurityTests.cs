@@ -18,6 +18,33 @@ namespace quaviVio.Tests
         }
 
         [Fact]
+        public void SecurityLevelAndTimeoutAreKeptInTheKeychain()
+        {
+            SecurityManager.SecurityLevel = SecurityLevel.High;
+            SecurityManager.SecurityTimeout = 5;
+
+            Assert.Equal(SecurityLevel.High, SecurityManager.SecurityLevel);
+            Assert.Equal(300, SecurityManager.SecurityTimeout);
+
+            SecurityManager.SecurityTimeout = -1;
+            Assert.Equal(0, SecurityManager.SecurityTimeout);
+        }
+
+        [Fact]
+        public void PasswordIsNotStoredAtMaximumSecurity()
+        {
+            SecurityManager.SecurityLevel = SecurityLevel.Standard;
+            SecurityManager.Instance.password = "kept";
+            Assert.Equal("kept", KeychainManager.getSecureString("Password"));
+
+            SecurityManager.SecurityLevel = SecurityLevel.Maximum;
+            SecurityManager.Instance.password = "memory only";
+            Assert.Equal("", KeychainManager.getSecureString("Password"));
+            Assert.Equal("memory only", SecurityManager.Instance.password);
+            SecurityManager.SecurityLevel = SecurityLevel.Standard;
+        }
+
+        [Fact]
         public void KeychainReadOfAnUnknownNameGivesNull()
         {
             Assert.Null(KeychainManager.getSecureString("NoSuchValue"));

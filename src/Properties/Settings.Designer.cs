@@ -1,7 +1,8 @@
 //------------------------------------------------------------------------------
 // User settings of the program, in the form of a Visual Studio settings designer file.
 // DatabaseFile names the local database; a relative name lies in the user's local
-// application data folder.
+// application data folder. The online account's settings keep the names their callers use;
+// OnlineServiceAddress, in the program's .config file, is the online service's address.
 //------------------------------------------------------------------------------
 
 namespace quaviVio.Properties {
@@ -30,6 +31,31 @@ namespace quaviVio.Properties {
         public string DatabaseFile {
             get { return ((string)(this["DatabaseFile"])); }
             set { this["DatabaseFile"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        public string onlineEmail {
+            get { return ((string)(this["onlineEmail"])); }
+            set { this["onlineEmail"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        public string onlinePassword {
+            get { return ((string)(this["onlinePassword"])); }
+            set { this["onlinePassword"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string attachmentsPath {
+            get { return ((string)(this["attachmentsPath"])); }
+            set { this["attachmentsPath"] = value; }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string OnlineServiceAddress {
+            get { return ((string)(this["OnlineServiceAddress"])); }
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
