@@ -35,6 +35,8 @@ namespace quaviVio
 
         private void settingsMenuItem_Click(object sender, EventArgs e)
         {
+            SettingsForm settingsForm = new SettingsForm();
+            settingsForm.ShowDialog(this);
         }
 
         private void exitMenuItem_Click(object sender, EventArgs e)

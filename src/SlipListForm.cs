@@ -98,6 +98,25 @@ namespace quaviVio
             activityColumn.Text = DatabaseManager.Instance.termActivity();
         }
         /// <summary>
+        /// Puts the columns in the order of the SlipList...ColumnOrder settings; Load and a
+        /// SETTINGS change both call it, so closing saves the order last chosen.
+        /// </summary>
+        void SetupColumnOrder()
+        {
+            Properties.Settings settings = Properties.Settings.Default;
+            endDateColumn.DisplayIndex = settings.SlipListDateColumnOrder;
+            transIDColumn.DisplayIndex = settings.SlipListIDColumnOrder;
+            statusColumn.DisplayIndex = settings.SlipListStatusColumnOrder;
+            userColumn.DisplayIndex = settings.SlipListUserColumnOrder;
+            clientColumn.DisplayIndex = settings.SlipListClientColumnOrder;
+            referenceColumn.DisplayIndex = settings.SlipListReferenceColumnOrder;
+            activityColumn.DisplayIndex = settings.SlipListActivityColumnOrder;
+            descColumn.DisplayIndex = settings.SlipListDescColumnOrder;
+            billingStatusColumn.DisplayIndex = settings.SlipListBillingStatusColumnOrder;
+            timeColumn.DisplayIndex = settings.SlipListTimeColumnOrder;
+            valueColumn.DisplayIndex = settings.SlipListValueColumnOrder;
+        }
+        /// <summary>
         /// Restores the window, the date filter, the slip-type and totals options, the column
         /// order, visibility and widths, then loads the data. startingUp stays true until then, so
         /// change handlers fired while restoring do not reload.
@@ -153,17 +172,7 @@ namespace quaviVio
             totalUnbillableRadioButton.Checked = (settings.SlipListTotalOption == 2);
             liveLinkMenuItem.Checked = settings.SlipListLiveLink;
 
-            endDateColumn.DisplayIndex = settings.SlipListDateColumnOrder;
-            transIDColumn.DisplayIndex = settings.SlipListIDColumnOrder;
-            statusColumn.DisplayIndex = settings.SlipListStatusColumnOrder;
-            userColumn.DisplayIndex = settings.SlipListUserColumnOrder;
-            clientColumn.DisplayIndex = settings.SlipListClientColumnOrder;
-            referenceColumn.DisplayIndex = settings.SlipListReferenceColumnOrder;
-            activityColumn.DisplayIndex = settings.SlipListActivityColumnOrder;
-            descColumn.DisplayIndex = settings.SlipListDescColumnOrder;
-            billingStatusColumn.DisplayIndex = settings.SlipListBillingStatusColumnOrder;
-            timeColumn.DisplayIndex = settings.SlipListTimeColumnOrder;
-            valueColumn.DisplayIndex = settings.SlipListValueColumnOrder;
+            SetupColumnOrder();
 
             statusColumn.IsVisible = settings.SettingShowApproval;
             userColumn.IsVisible = settings.SlipListShowUserColumn;
@@ -272,7 +281,12 @@ namespace quaviVio
             }
             settings.SlipListShowUserColumn = userColumn.IsVisible;
             settings.SlipListShowClientColumn = clientColumn.IsVisible;
-            settings.SlipListShowReferenceColumn = referenceColumn.IsVisible;
+            // The list's own Reference choice is saved only while the Reference setting lets the
+            // column show, so a column hidden by that setting comes back when it is turned on.
+            if (settings.SettingShowReference)
+            {
+                settings.SlipListShowReferenceColumn = referenceColumn.IsVisible;
+            }
             settings.SlipListShowActivityColumn = activityColumn.IsVisible;
             settings.SlipListShowValueColumn = valueColumn.IsVisible;
             settings.SlipListShowDescColumn = descColumn.IsVisible;
@@ -784,6 +798,7 @@ namespace quaviVio
                 {
                     statusColumn.IsVisible = Properties.Settings.Default.SettingShowApproval;
                     referenceColumn.IsVisible = Properties.Settings.Default.SettingShowReference;
+                    SetupColumnOrder();
                     listView.RebuildColumns();
                 });
             }

@@ -20,6 +20,13 @@ namespace quaviVio.Properties {
 
 
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string CompanyLocation {
+            get { return ((string)(this["CompanyLocation"])); }
+            set { this["CompanyLocation"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool CustomerAdmin {
             get { return ((bool)(this["CustomerAdmin"])); }
