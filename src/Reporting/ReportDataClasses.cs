@@ -56,7 +56,7 @@ namespace quaviVio.Reporting
             {
                 Type = "Time";
                 Unit = TimeDateClass.DecimalTimeFromSec(slipDataClass.TimeWithRounding());
-                Rate = (decimal)slipDataClass.Rate;
+                Rate = slipDataClass.RateValue();
                 // RateInfo is the first letter of the rate source name, "@", then the rate level,
                 // e.g. a level 2 source named like "Client..." gives "C@2".
                 RateInfo = ((RateSourceType)slipDataClass.RateSource).ToString().First().ToString() + "@" + slipDataClass.RateLevel.ToString();
