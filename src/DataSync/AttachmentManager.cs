@@ -19,7 +19,7 @@ namespace quaviVio.DataSync
 	/// </summary>
 	public class AttachmentManager : BaseClasses.BaseClass
 	{
-        static string bucketNameBase = "telvilin-attachments/";
+        static string bucketNameBase = "telvilin-attachments";
         static readonly RegionEndpoint bucketRegion = RegionEndpoint.USEast1;
         public static AttachmentManager Instance { get; } = new AttachmentManager();
 
@@ -35,10 +35,11 @@ namespace quaviVio.DataSync
             uploadList = new List<String>();
         }
 
-        private String bucketName()
+        private String objectKey(String fileName)
         {
-            // Each database gets its own prefix inside the shared bucket.
-            return bucketNameBase + DataSyncManager.Instance.onlineDbId;
+            // Each database gets its own prefix inside the shared bucket; the SDK sends a bucket
+            // name with a slash in it as one encoded name, so the prefix goes into the key.
+            return DataSyncManager.Instance.onlineDbId + "/" + fileName;
         }
 
         public bool uploading = false;
@@ -46,8 +47,7 @@ namespace quaviVio.DataSync
         private List<String> uploadedList;
 
         /// <summary>
-        /// Names build up until upload; the list is never cleared here, so a later upload sends the
-        /// same files again.
+        /// Names build up until the next upload, which clears them once every file is sent.
         /// </summary>
         public void addNameToUpload(String fileName)
         {
@@ -72,15 +72,16 @@ namespace quaviVio.DataSync
                 {
                     uploading = true;
                     // A fresh list per run; the progress handler compares it with uploadList to
-                    // decide when every file is done.
+                    // decide when every file is done, and then empties uploadList, so the loop
+                    // goes over a copy.
                     uploadedList = new List<String>();
 
-                    foreach (String fileName in uploadList)
+                    foreach (String fileName in uploadList.ToList())
                     {
                         TransferUtilityUploadRequest uploadRequest = new TransferUtilityUploadRequest();
                         uploadRequest.UploadProgressEvent += new EventHandler<UploadProgressArgs>(uploadDisplayProgress);
-                        uploadRequest.BucketName = bucketName();
-                        uploadRequest.Key = fileName;
+                        uploadRequest.BucketName = bucketNameBase;
+                        uploadRequest.Key = objectKey(fileName);
                         uploadRequest.FilePath = imagePath(fileName);
                         await fileTransferUtility.UploadAsync(uploadRequest);
                     }
@@ -103,12 +104,14 @@ namespace quaviVio.DataSync
                 String fileName = System.IO.Path.GetFileName(args.FilePath);
                 uploadedList.Add(fileName);
                 // uploading is cleared only when every queued name has finished, matched by file
-                // name alone.
+                // name alone; the queue is emptied then too. Events arrive on background threads,
+                // possibly after UploadAsync has returned.
                 if (uploadList.Count == uploadedList.Count)
                 {
                     if (uploadList.All(uploadedList.Contains))
                     {
                         uploading = false;
+                        uploadList.Clear();
                     }
                 }
                 if (uploadProgress != null)
@@ -132,8 +135,8 @@ namespace quaviVio.DataSync
 				var downloadRequest = new TransferUtilityDownloadRequest();
 
 				downloadRequest.WriteObjectProgressEvent += new EventHandler<WriteObjectProgressArgs>( displayProgress );
-				downloadRequest.BucketName = bucketName();
-				downloadRequest.Key = fileName;
+				downloadRequest.BucketName = bucketNameBase;
+				downloadRequest.Key = objectKey(fileName);
 
 				downloadRequest.FilePath = outputPath;
 
@@ -171,8 +174,7 @@ namespace quaviVio.DataSync
 
             String cognitoId = credentials.GetIdentityId();
 
-            // Unlike uploads, the bucket here is the base name and the database id goes into each
-            // key; both point at the same object path.
+            // As for uploads, the bucket is the base name and the database id goes into each key.
             var multiObjectDeleteRequest = new DeleteObjectsRequest
             {
                 BucketName = bucketNameBase,

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Threading.Tasks;
 
 namespace quaviVio
@@ -10,11 +12,20 @@ namespace quaviVio
         public static DataSyncManager Instance { get; } = new DataSyncManager();
 
         /// <summary>
-        /// The plain settings that hold the online account and the attachments folder.
+        /// The plain settings that hold the online account and the attachments folder. An empty
+        /// attachmentsPath becomes quaviVio/Attachments in the user's local application data, and
+        /// the folder is made when missing, so attachments always have a place.
         /// </summary>
         internal Properties.Settings settings
         {
-            get { return Properties.Settings.Default; }
+            get
+            {
+                Properties.Settings settings = Properties.Settings.Default;
+                if (string.IsNullOrEmpty(settings.attachmentsPath))
+                    settings.attachmentsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "quaviVio", "Attachments");
+                Directory.CreateDirectory(settings.attachmentsPath);
+                return settings;
+            }
         }
 
         /// <summary>
