@@ -29,8 +29,21 @@ namespace quaviVio
             SlipTimerManager.Instance.StopAllTimers();
         }
 
+        /// <summary>
+        /// Opens the Slips List inside the main window, or brings the open one forward.
+        /// </summary>
         private void slipsListMenuItem_Click(object sender, EventArgs e)
         {
+            foreach (Form childForm in MdiChildren)
+            {
+                if (childForm is SlipListForm)
+                {
+                    childForm.Focus();
+                    return;
+                }
+            }
+            SlipListForm slipListForm = new SlipListForm { MdiParent = this };
+            slipListForm.Show();
         }
 
         private void settingsMenuItem_Click(object sender, EventArgs e)

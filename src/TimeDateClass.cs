@@ -24,7 +24,7 @@ namespace quaviVio.DataModel {
         public static Tuple<DateTime, DateTime> thisWeek() {
             DateTime today = DateTime.Today;
             DateTime weekEnd = DateTime.Today.AddDays(-(int)today.DayOfWeek);
-            DateTime weekStart = DateTime.Today.AddDays(7 - (int)today.DayOfWeek);
+            DateTime weekStart = DateTime.Today.AddDays(6 - (int)today.DayOfWeek);
             return Tuple.Create(weekEnd, weekStart);
         }
 

@@ -14,7 +14,7 @@ namespace quaviVio.Tests
             Assert.Equal("s3cret", KeychainManager.getSecureString("Password"));
 
             KeychainManager.deleteSecureString("Password");
-            Assert.Equal("", KeychainManager.getSecureString("Password"));
+            Assert.Null(KeychainManager.getSecureString("Password"));
         }
 
         [Fact]
@@ -39,15 +39,20 @@ namespace quaviVio.Tests
 
             SecurityManager.SecurityLevel = SecurityLevel.Maximum;
             SecurityManager.Instance.password = "memory only";
-            Assert.Equal("", KeychainManager.getSecureString("Password"));
+            Assert.Null(KeychainManager.getSecureString("Password"));
             Assert.Equal("memory only", SecurityManager.Instance.password);
             SecurityManager.SecurityLevel = SecurityLevel.Standard;
         }
 
         [Fact]
-        public void KeychainReadOfAnUnknownNameGivesNull()
+        public void ValuesSavedEmptyCountAsUnset()
         {
-            Assert.Null(KeychainManager.getSecureString("NoSuchValue"));
+            // A saved keychain file gives back unset values as "".
+            Properties.Keychain.Default["CanApproveSlips"] = "";
+            Properties.Keychain.Default["SecurityLevel"] = "";
+
+            Assert.False(SecurityManager.CanApproveSlips);
+            Assert.Equal(SecurityLevel.Standard, SecurityManager.SecurityLevel);
         }
     }
 }

@@ -7,7 +7,8 @@ namespace quaviVio.Managers
 {
     /// <summary>
     /// AES encryption of the keychain's values with a key tied to this user on this machine. The
-    /// result is Base64 text: a fresh IV followed by the cipher text.
+    /// result is Base64 text: a fresh IV followed by the cipher text. Text that is not such a result,
+    /// the empty string among them, does not decrypt.
     /// </summary>
     public static class Encryption
     {
@@ -23,9 +24,6 @@ namespace quaviVio.Managers
 
         public static string Encrypt(string plainText)
         {
-            if (string.IsNullOrEmpty(plainText))
-                return plainText;
-
             using (Aes aes = Aes.Create())
             {
                 aes.Key = Key();
@@ -45,9 +43,6 @@ namespace quaviVio.Managers
 
         public static string Decrypt(string cipherText)
         {
-            if (string.IsNullOrEmpty(cipherText))
-                return cipherText;
-
             byte[] data = Convert.FromBase64String(cipherText);
             using (Aes aes = Aes.Create())
             {

@@ -42,8 +42,8 @@ namespace quaviVio.Managers
         }
 
         /// <summary>
-        /// Deleting stores an empty string instead of removing the setting, so a later read
-        /// decrypts "" rather than returning null.
+        /// Deleting stores an empty string instead of removing the setting; "" does not decrypt,
+        /// so a later read returns null.
         /// </summary>
         public static void deleteSecureString(String name)
         {
