@@ -21,12 +21,16 @@ namespace quaviVio
         {
             // Carries the keychain over from an earlier version once.
             KeychainManager.upgradeKeychain();
+            // Signs in and syncs on a timer thread; without the service the program runs on
+            // with internetAvailable false.
+            DataSyncManager.Instance.Start();
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Running timers are stopped and their time saved when the program closes.
             SlipTimerManager.Instance.StopAllTimers();
+            DataSyncManager.Instance.Stop();
         }
 
         private void slipsListMenuItem_Click(object sender, EventArgs e)

@@ -46,7 +46,7 @@ namespace quaviVio.Managers
                     {
                         string key = KeychainManager.getSecureString("Password");
 
-                        if (key != null)
+                        if (!string.IsNullOrEmpty(key))
                             return key;
                         else if (DataSyncManager.Instance.settings.onlinePassword != null)
                         {
@@ -75,8 +75,9 @@ namespace quaviVio.Managers
         }
 
         /// <summary>
-        /// With no stored level this is Standard; a stored value that is not a number makes
-        /// int.Parse throw.
+        /// With no stored level this is Standard; an empty entry (a deleted one, or one Mono saved
+        /// unset) counts as none, as in the other keychain reads here. A stored value that is
+        /// not a number makes int.Parse throw.
         /// </summary>
         public static SecurityLevel SecurityLevel
         {
@@ -84,7 +85,7 @@ namespace quaviVio.Managers
             {
                 string securityLevel = KeychainManager.getSecureString("SecurityLevel");
 
-                if (securityLevel != null)
+                if (!string.IsNullOrEmpty(securityLevel))
                     return (SecurityLevel)int.Parse(securityLevel);
                 else
                     return SecurityLevel.Standard;
@@ -101,7 +102,7 @@ namespace quaviVio.Managers
             get
             {
                 string timeout = KeychainManager.getSecureString("SecurityTimeout");
-                if (timeout != null)
+                if (!string.IsNullOrEmpty(timeout))
                 {
                     double minutes = double.Parse(timeout);
                     if (minutes > 0)
@@ -117,7 +118,7 @@ namespace quaviVio.Managers
             {
                 string val = KeychainManager.getSecureString("CanApproveSlips");
                 // True only when "1" is stored; a missing entry means false.
-                return val != null && (int.Parse(val) == 1);
+                return !string.IsNullOrEmpty(val) && (int.Parse(val) == 1);
             }
             set { KeychainManager.setSecureString("CanApproveSlips", (value ? "1" : "0")); }
         }

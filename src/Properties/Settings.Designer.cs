@@ -1,8 +1,9 @@
 //------------------------------------------------------------------------------
 // User settings of the program, in the form of a Visual Studio settings designer file.
 // DatabaseFile names the local database; a relative name lies in the user's local
-// application data folder. The online account's settings keep the names their callers use;
-// OnlineServiceAddress, in the program's .config file, is the online service's address.
+// application data folder. The online account's settings keep the names their callers use
+// (their defaults are the demo account of stubs/OnlineServer/seed.json); OnlineServiceAddress,
+// in the program's .config file, is the online service's address.
 //------------------------------------------------------------------------------
 
 namespace quaviVio.Properties {
@@ -34,12 +35,14 @@ namespace quaviVio.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("demo@example.com")]
         public string onlineEmail {
             get { return ((string)(this["onlineEmail"])); }
             set { this["onlineEmail"] = value; }
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("demo")]
         public string onlinePassword {
             get { return ((string)(this["onlinePassword"])); }
             set { this["onlinePassword"] = value; }
