@@ -37,13 +37,16 @@ namespace quaviVio.Tests
         [Fact]
         public void StopAllTimersStopsRunningSlipsInTheDatabase()
         {
-            var slip = AddSlip(1, DateTime.Today, 100, s => { s.TimerOn = true; s.TimerDateTime = (int)DateTime.Now.TimeOfDay.TotalSeconds - 60; });
+            // The timer start is kept as seconds since midnight, so it started at most 60 s ago.
+            int now = (int)DateTime.Now.TimeOfDay.TotalSeconds;
+            int started = Math.Max(0, now - 60);
+            var slip = AddSlip(1, DateTime.Today, 100, s => { s.TimerOn = true; s.TimerDateTime = started; });
 
             SlipTimerManager.Instance.StopAllTimers();
 
             var stored = database.RefreshSlip(new SlipDataClass { RECID = slip.RECID });
             Assert.False(stored.TimerOn);
-            Assert.InRange(stored.Time, 160, 170);
+            Assert.InRange(stored.Time, 100 + now - started, 110 + now - started);
         }
     }
 }
