@@ -1305,8 +1305,10 @@ namespace quaviVio
                     {
                         DatabaseManager.Instance.DeleteFromTable("SLIP", "WHERE addRecordId == '" + safeRecordId + "'");
                     }
-                    // The row is removed from the list on every path that gets this far.
+                    // The row is removed from the list on every path that gets this far, and the
+                    // totals are tallied again without it.
                     listView.RemoveObject(slip);
+                    UpdateTotals();
                 }
             }
         }
