@@ -32,6 +32,12 @@ namespace BrightIdeasSoftware
         /// <summary>Whether RebuildColumns shows this column.</summary>
         public bool IsVisible { get; set; } = true;
 
+        /// <summary>
+        /// The column's place among all the columns, shown or hidden; RebuildColumns shows the
+        /// visible ones in this order, so a place may be set while the column is hidden.
+        /// </summary>
+        public new int DisplayIndex { get; set; }
+
         /// <summary>Narrowest width the column may take; -1 for no limit.</summary>
         public int MinimumWidth { get; set; } = -1;
 

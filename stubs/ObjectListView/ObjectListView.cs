@@ -212,8 +212,8 @@ namespace BrightIdeasSoftware
         }
 
         /// <summary>
-        /// Shows the visible columns of AllColumns, ordered by DisplayIndex. A hidden column keeps,
-        /// as its DisplayIndex, its place among all the columns.
+        /// Shows the visible columns of AllColumns, ordered by DisplayIndex, which then numbers
+        /// every column's place among all of them.
         /// </summary>
         public void RebuildColumns()
         {
@@ -222,10 +222,7 @@ namespace BrightIdeasSoftware
             Columns.Clear();
             for (int i = 0; i < order.Count; i++)
             {
-                if (!order[i].IsVisible)
-                {
-                    order[i].DisplayIndex = i;
-                }
+                order[i].DisplayIndex = i;
             }
             Columns.AddRange(order.Where(column => column.IsVisible).ToArray<ColumnHeader>());
             EndUpdate();
