@@ -17,6 +17,20 @@ namespace quaviVio.Tests
     {
         private readonly Form mainForm = new Form { IsMdiContainer = true };
         private readonly SlipListForm form;
+        private readonly PostedContext context = new PostedContext();
+
+        /// <summary>
+        /// Keeps what the background tally posts back until the test's thread runs it.
+        /// </summary>
+        private class PostedContext : System.Threading.SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback callback, object state)
+            {
+                posted.Enqueue(() => callback(state));
+            }
+        }
 
         public SlipListFormTests()
         {
@@ -25,6 +39,10 @@ namespace quaviVio.Tests
             AddSlip(1, DateTime.Today, 3600);
             AddSlip(2, DateTime.Today.AddDays(-3), 1800);
             AddSlip(1, DateTime.Today.AddDays(-1), 0, s => { s.IsExpense = true; s.Quantity = 2; s.Price = 5; s.BillingStatus = 2; });
+            // The tally reports back through this thread's context, which WaitForTotals runs; Mono's
+            // own would post to the thread that first made a control, maybe another test's.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             ScaleManager.Manager.SetupScaling(mainForm);
             form = new SlipListForm { MdiParent = mainForm };
             mainForm.Show();
@@ -36,6 +54,7 @@ namespace quaviVio.Tests
         {
             form.Close();
             mainForm.Dispose();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         private T Field<T>(string name)
@@ -53,6 +72,9 @@ namespace quaviVio.Tests
             var label = Field<Label>("totalSlipsLabel");
             for (int i = 0; i < 200 && label.Text != count; i++)
             {
+                Action action;
+                while (context.posted.TryDequeue(out action))
+                    action();
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
