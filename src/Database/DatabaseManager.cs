@@ -111,32 +111,41 @@ namespace quaviVio.Database
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// A command for the SQL with the values bound to its @name parameters.
+        /// </summary>
+        private static SQLiteCommand Command(SQLiteConnection connection, string sql, Dictionary<string, object> values)
+        {
+            SQLiteCommand command = connection.CreateCommand();
+            command.CommandText = sql;
+            if (values != null)
+            {
+                foreach (var value in values)
+                    command.Parameters.AddWithValue("@" + value.Key, ToColumn(value.Value));
+            }
+            return command;
+        }
+
         private static int Execute(SQLiteConnection connection, string sql, Dictionary<string, object> values)
         {
-            using (SQLiteCommand command = connection.CreateCommand())
+            using (SQLiteCommand command = Command(connection, sql, values))
             {
-                command.CommandText = sql;
-                if (values != null)
-                {
-                    foreach (var value in values)
-                        command.Parameters.AddWithValue("@" + value.Key, ToColumn(value.Value));
-                }
                 return command.ExecuteNonQuery();
             }
         }
 
         /// <summary>
-        /// Rows of a table as records of its data class; whereClause may be null for every row.
+        /// Rows of a table as records of its data class; whereClause may be null for every row, and
+        /// values fill its @name parameters.
         /// </summary>
-        public List<T> Select<T>(string tableName, string whereClause) where T : BaseDataClass, new()
+        public List<T> Select<T>(string tableName, string whereClause, Dictionary<string, object> values = null) where T : BaseDataClass, new()
         {
             List<T> records = new List<T>();
             lock (databaseLock)
             {
                 using (SQLiteConnection connection = Open())
-                using (SQLiteCommand command = connection.CreateCommand())
+                using (SQLiteCommand command = Command(connection, "SELECT * FROM " + tableName + (whereClause != null ? " WHERE " + whereClause : ""), values))
                 {
-                    command.CommandText = "SELECT * FROM " + tableName + (whereClause != null ? " WHERE " + whereClause : "");
                     using (SQLiteDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
@@ -287,30 +296,13 @@ namespace quaviVio.Database
                 { "onlineId", slip.onlineId ?? "" },
                 { "addRecordId", slip.addRecordId ?? "" },
             };
-            string recId = GetStringWithValues("SELECT RECID FROM SLIP WHERE RECID == @recId OR (onlineId <> '' AND onlineId == @onlineId) OR (addRecordId <> '' AND addRecordId == @addRecordId)", values);
-            if (recId == null)
+            SlipDataClass stored = Select<SlipDataClass>("SLIP", "RECID == @recId OR (onlineId <> '' AND onlineId == @onlineId) OR (addRecordId <> '' AND addRecordId == @addRecordId)", values).FirstOrDefault();
+            if (stored == null)
                 return null;
-            SlipDataClass stored = ByRecID<SlipDataClass>("SLIP", long.Parse(recId));
             slip.CopyFrom(stored);
             slip.ResetRecord();
             slip.SetupAdditionalFields();
             return slip;
-        }
-
-        private string GetStringWithValues(string sql, Dictionary<string, object> values)
-        {
-            lock (databaseLock)
-            {
-                using (SQLiteConnection connection = Open())
-                using (SQLiteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    foreach (var value in values)
-                        command.Parameters.AddWithValue("@" + value.Key, ToColumn(value.Value));
-                    object result = command.ExecuteScalar();
-                    return result == null || result == DBNull.Value ? null : Convert.ToString(result, CultureInfo.InvariantCulture);
-                }
-            }
         }
 
         /// <summary>
