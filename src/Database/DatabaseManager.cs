@@ -267,9 +267,8 @@ namespace quaviVio.Database
             lock (databaseLock)
             {
                 using (SQLiteConnection connection = Open())
-                using (SQLiteCommand command = connection.CreateCommand())
+                using (SQLiteCommand command = Command(connection, sql, null))
                 {
-                    command.CommandText = sql;
                     using (SQLiteDataReader reader = command.ExecuteReader())
                     {
                         if (reader.Read())
