@@ -142,6 +142,9 @@ namespace quaviVio
         /// </summary>
         private bool SignIn()
         {
+            // The plain settings: the attachments folder that the settings property makes is not
+            // needed here.
+            Properties.Settings settings = Properties.Settings.Default;
             quaraTorNetworkClient client = quaraTorNetworkClient.Instance;
             if (!client.SignIn(settings.onlineEmail, SecurityManager.Instance.password))
                 return false;
@@ -330,6 +333,7 @@ namespace quaviVio
         {
             return Task.Run(() =>
             {
+                Properties.Settings settings = Properties.Settings.Default;
                 CustomerOnlineContainerClass current = customer;
                 if (current == null || current.record_data == null)
                     return;
