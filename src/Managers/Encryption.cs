@@ -14,7 +14,10 @@ namespace quaviVio.Managers
     {
         private static readonly byte[] salt = Encoding.UTF8.GetBytes("quaviVio.Keychain");
 
-        private static byte[] Key()
+        // Derived once: the 10,000 rounds would otherwise run on every keychain read.
+        private static readonly byte[] key = DeriveKey();
+
+        private static byte[] DeriveKey()
         {
             using (var derive = new Rfc2898DeriveBytes(Environment.UserName + "@" + Environment.MachineName, salt, 10000))
             {
@@ -26,7 +29,7 @@ namespace quaviVio.Managers
         {
             using (Aes aes = Aes.Create())
             {
-                aes.Key = Key();
+                aes.Key = key;
                 aes.GenerateIV();
                 using (MemoryStream output = new MemoryStream())
                 {
@@ -48,7 +51,7 @@ namespace quaviVio.Managers
             {
                 byte[] iv = new byte[aes.BlockSize / 8];
                 Array.Copy(data, iv, iv.Length);
-                aes.Key = Key();
+                aes.Key = key;
                 aes.IV = iv;
                 using (ICryptoTransform decryptor = aes.CreateDecryptor())
                 {
