@@ -47,11 +47,7 @@ namespace quaviVio
             set
             {
                 _slip = value;
-                // A form closed by its own save shows nothing more.
-                if (!IsDisposed)
-                {
-                    LoadFields();
-                }
+                LoadFields();
             }
         }
 
@@ -251,7 +247,7 @@ namespace quaviVio
 
         /// <summary>
         /// Saves the slip, tells the open windows, uploads it and remembers what the next new slip
-        /// copies; then closes, stays or starts a new slip as SettingOnSlipSave says.
+        /// copies.
         /// </summary>
         public void SaveSlip()
         {
@@ -273,8 +269,17 @@ namespace quaviVio
             settings.Save();
 
             recordChanged = false;
+        }
+
+        /// <summary>
+        /// Saves, then closes, stays or starts a new slip as SettingOnSlipSave says.
+        /// </summary>
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            if (!ValidSlip()) return;
+            SaveSlip();
             // 0 closes, 1 stays on the saved slip, 2 starts a new slip of the same kind.
-            switch (settings.SettingOnSlipSave)
+            switch (Properties.Settings.Default.SettingOnSlipSave)
             {
                 case 0:
                     Close();
@@ -287,14 +292,6 @@ namespace quaviVio
                     newSlip.SetupNewRecord(SlipCreateType.Normal, null, _slip.IsExpense);
                     slip = newSlip;
                     break;
-            }
-        }
-
-        private void saveButton_Click(object sender, EventArgs e)
-        {
-            if (ValidSlip())
-            {
-                SaveSlip();
             }
         }
 

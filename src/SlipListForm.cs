@@ -267,6 +267,18 @@ namespace quaviVio
             {
                 settings.SlipListSlipType = 0;
             }
+            if (totalUnbillableRadioButton.Checked)
+            {
+                settings.SlipListTotalOption = 2;
+            }
+            else if (totalBillableRadioButton.Checked)
+            {
+                settings.SlipListTotalOption = 1;
+            }
+            else
+            {
+                settings.SlipListTotalOption = 0;
+            }
             settings.SlipListStatusFilter = FillFilterSettings(statusColumn);
             settings.SlipListUsersFilter = FillFilterSettings(userColumn);
             settings.SlipListClientsFilter = FillFilterSettings(clientColumn);
@@ -1872,7 +1884,7 @@ namespace quaviVio
                         Application.DoEvents();
                         // A worker that has been discarded or asked to cancel stops the loop at
                         // the next slip.
-                        if (backgroundWorker == null || backgroundWorker.CancellationPending)
+                        if (backgroundWorker != sender || backgroundWorker.CancellationPending)
                         {
                             e.Cancel = true;
                             return;

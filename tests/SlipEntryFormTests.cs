@@ -26,7 +26,6 @@ namespace quaviVio.Tests
             slip.SetClientID(2);
             slip.SetActivityID(3);
             slip.Time = 1800;
-            settings.SettingOnSlipSave = 1;
             var changed = new List<string>();
             Database.DatabaseManager.DataChanged handler = (table, records) => changed.Add(table + ":" + records.Count());
             database.dataChanged += handler;

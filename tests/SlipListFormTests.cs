@@ -16,7 +16,7 @@ namespace quaviVio.Tests
     public class SlipListFormTests : TestDatabase, IDisposable
     {
         private readonly Form mainForm = new Form { IsMdiContainer = true };
-        private readonly SlipListForm form;
+        private SlipListForm form;
         private readonly PostedContext context = new PostedContext();
 
         /// <summary>
@@ -94,6 +94,67 @@ namespace quaviVio.Tests
 
             Field<RadioButton>("totalBillableRadioButton").Checked = true;
             Assert.Equal("0", Field<Label>("totalSlipsLabel").Text);
+
+            // The Totals choice comes back when the list is opened again.
+            form.Close();
+            form = new SlipListForm { MdiParent = mainForm };
+            form.Show();
+            Assert.True(Field<RadioButton>("totalBillableRadioButton").Checked);
+            Field<RadioButton>("allRadioButton").Checked = true;
+            WaitForTotals("2");
+        }
+
+        [Fact]
+        public void TallyReplacedWhileItRunsEndsWithTheTotalsOfTheRows()
+        {
+            var bar = Field<ProgressBar>("totalsProgressBar");
+            bar.Maximum = 0;
+            MethodInvoker replace = null;
+            replace = () =>
+            {
+                // Waits for the tally's loop, which sets the bar's Maximum to the row count.
+                if (bar.Maximum == 0)
+                {
+                    form.BeginInvoke(replace);
+                    return;
+                }
+                // A slip arriving now reloads the list and starts a new tally, as an upload does.
+                database.dataChanged("SLIP", new List<SlipDataClass> { AddSlip(2, DateTime.Today, 3600) });
+                // The new tally zeroes the totals before the old loop goes on.
+                while (!Field<bool>("updatingTotals"))
+                    System.Threading.Thread.Sleep(1);
+                System.Threading.Thread.Sleep(50);
+            };
+            // The panel shows just before the loop starts, with no events handled in between.
+            Field<Panel>("totalsProgressPanel").VisibleChanged += (sender, e) =>
+            {
+                if (bar.Maximum == 0)
+                    form.BeginInvoke(replace);
+            };
+            Call("UpdateTotals");
+            WaitForTotals("4");
+            Assert.Equal("2.50", Field<Label>("totalHoursLabel").Text);
+        }
+
+        [Fact]
+        public void LinkedEntryFormSavesAnUnsavedEditAndMovesToTheSelectedSlip()
+        {
+            var listView = Field<FastObjectListView>("listView");
+            var edited = database.AllSlips("USERID == 2").Single();
+            edited.ClientID = 2;
+            edited.ActivityID = 3;
+            var entry = new SlipEntryForm { MdiParent = mainForm };
+            entry.Show();
+            entry.slip = edited;
+            entry.Controls.Find("descTextBox", true).Single().Text = "Edited";
+
+            // The default on-save setting closes the form, but only after its own Save button.
+            settings.SlipListLiveLink = true;
+            listView.SelectedIndex = listView.Objects.Cast<SlipDataClass>().ToList().FindIndex(s => s.UserID == 1 && !s.IsExpense);
+
+            Assert.False(entry.IsDisposed);
+            Assert.Equal(1, entry.slip.UserID);
+            Assert.Equal("Edited", database.AllSlips("USERID == 2").Single().Desc);
         }
 
         [Fact]
