@@ -96,12 +96,13 @@ namespace quaviVio.Tests
             Assert.Equal("0", Field<Label>("totalSlipsLabel").Text);
 
             // The Totals choice comes back when the list is opened again.
+            Field<RadioButton>("allRadioButton").Checked = true;
+            WaitForTotals("2");
             form.Close();
             form = new SlipListForm { MdiParent = mainForm };
             form.Show();
-            Assert.True(Field<RadioButton>("totalBillableRadioButton").Checked);
-            Field<RadioButton>("allRadioButton").Checked = true;
             WaitForTotals("2");
+            Assert.True(Field<RadioButton>("totalBillableRadioButton").Checked);
         }
 
         [Fact]
