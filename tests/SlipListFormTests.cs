@@ -67,10 +67,14 @@ namespace quaviVio.Tests
             return typeof(SlipListForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
         }
 
+        /// <summary>
+        /// Runs what the tallies post back until the count shows and no tally is running; a
+        /// finished tally may start another, as a retry does.
+        /// </summary>
         private void WaitForTotals(string count)
         {
             var label = Field<Label>("totalSlipsLabel");
-            for (int i = 0; i < 200 && label.Text != count; i++)
+            for (int i = 0; i < 200 && (label.Text != count || Field<AbortableBackgroundWorker>("backgroundWorker")?.IsBusy == true); i++)
             {
                 Action action;
                 while (context.posted.TryDequeue(out action))
