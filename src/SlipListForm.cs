@@ -337,7 +337,7 @@ namespace quaviVio
             }
             else
             {
-                settings.SlipListSize = RestoreBounds.Size;
+                settings.SlipListSize = scaleManager.UnscaleSize(RestoreBounds.Size);
             }
             settings.Save();
         }
@@ -769,7 +769,7 @@ namespace quaviVio
         /// </summary>
         public void SetUserSummaryData(string userNickname, int filterOption, DateTime startDate, DateTime endDate, int slipType)
         {
-            settingUserSummary = false;
+            settingUserSummary = true;
             listView.ResetColumnFiltering();
             var settingStrings = new System.Collections.Specialized.StringCollection();
             settingStrings.Add(userNickname);
@@ -780,6 +780,7 @@ namespace quaviVio
             filterComboBox.SelectedIndex = filterOption;
             startDateTimePicker.Value = startDate;
             endDateTimePicker.Value = endDate;
+            settingUserSummary = false;
             UpdateData();
             // Column filtering is applied after the reload so the new user filter works on the
             // fresh rows.
@@ -1643,6 +1644,7 @@ namespace quaviVio
             SetDateFilterLook();
             if (!startingUp)
             {
+                filterTimer?.Stop();
                 filterTimer = new Timer(1000);
                 filterTimer.Elapsed += new ElapsedEventHandler(filterTimerFired);
                 filterTimer.AutoReset = false;
@@ -1679,6 +1681,7 @@ namespace quaviVio
         {
             if (!startingUp)
             {
+                filterTimer?.Stop();
                 filterTimer = new Timer(2000);
                 filterTimer.Elapsed += new ElapsedEventHandler(filterTimerFired);
                 filterTimer.AutoReset = false;
@@ -1708,6 +1711,7 @@ namespace quaviVio
                     }
                     updatingTotals = false;
                 }
+                listViewFilterTimer?.Stop();
                 listViewFilterTimer = new Timer(3000);
                 listViewFilterTimer.Elapsed += new ElapsedEventHandler(listViewFilterUpdatedTimerFired);
                 listViewFilterTimer.AutoReset = false;

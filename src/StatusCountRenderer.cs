@@ -27,6 +27,7 @@ namespace quaviVio
 
                 StringFormat stringFormat = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
                 g.DrawString(value.ToString(),  Font, Brushes.Black, rect, stringFormat);
+                stringFormat.Dispose();
             }
         }
     }

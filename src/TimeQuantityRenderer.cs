@@ -39,7 +39,7 @@ namespace quaviVio {
                     PointF end = new PointF((float)pointX, (float)pointY);
                     Pen yellowPen = new Pen(Brushes.Yellow,1);
                     g.DrawLine(yellowPen, center, end);
-                    
+                    yellowPen.Dispose();
                 }
                 String timeString = TimeDateClass.TimeAsString(slip.TimeWithRounding(), true);
                 int textH = 21;
@@ -56,6 +56,7 @@ namespace quaviVio {
                         Extensions.FillRoundedRectangle(g, Brushes.PaleGreen, Rectangle.Round(slip_text_rect), 5);
                     }
                     Extensions.DrawRoundedRectangle(g, blackPen, Rectangle.Round(slip_text_rect), 5);
+                    blackPen.Dispose();
                 }
                 StringFormat sformat = new StringFormat();
                 sformat.LineAlignment = StringAlignment.Center;
@@ -67,7 +68,7 @@ namespace quaviVio {
                     selectedBrush = Brushes.White;                
                 }
                 g.DrawString(timeString, Font, selectedBrush, slip_text_rect, sformat);
-                
+                sformat.Dispose();
             }
             else {
                 StringFormat sformat = new StringFormat();
@@ -84,6 +85,7 @@ namespace quaviVio {
                 }
                 // Quantity is shown with two decimals and group separators.
                 g.DrawString(slip.Quantity.ToString("n2"), this.Font, selectedBrush, expense_text_rect, sformat);
+                sformat.Dispose();
             }
         }
     }

@@ -136,7 +136,7 @@ namespace quaviVio.Tests
 
             var downloaded = new ManualResetEventSlim();
             manager.downloadProgress = (percent, done) => { if (done) downloaded.Set(); };
-            manager.downloadImageForSlip(new SlipDataClass { attachmentName = "slip1.jpeg" });
+            await manager.downloadImageForSlip(new SlipDataClass { attachmentName = "slip1.jpeg" });
             Assert.True(downloaded.Wait(10000));
             // Completion is reported just before the SDK closes the file.
             string text = null;
@@ -155,6 +155,15 @@ namespace quaviVio.Tests
 
             manager.deleteFiles(new List<string> { "slip1.jpeg" });
             Assert.Empty(s3.Keys());
+
+            // A failed upload clears uploading and reaches the caller; the name stays queued.
+            s3.client.DeleteBucket(LocalS3.Bucket);
+            manager.addNameToUpload("slip1.jpeg");
+            await Assert.ThrowsAsync<AmazonS3Exception>(() => manager.uploadImages());
+            Assert.False(manager.uploading);
+            s3.client.PutBucket(LocalS3.Bucket);
+            await manager.uploadImages();
+            Assert.Equal(new[] { "db1/slip1.jpeg" }, s3.Keys());
         }
     }
 }

@@ -63,6 +63,17 @@ namespace quaviVio.Tests
             Assert.Equal(0.5f, slip.Price);
             Assert.True(slip.Hold);
             Assert.Equal("Do Not Bill", slip.BillingStatusName());
+
+            // A time activity that is the rate source gives its rate type, unless the rate type
+            // itself was edited; an edited rate does not stop it.
+            database.UpdateTable("ACTIVITY", new ActivityDataClass { RECID = 5, NN1 = "Session", ISEXP = "NO", RATETYPE = "2" });
+            var timeSlip = new SlipDataClass { RateSource = (byte)RateSourceType.Activity, RateType = 1, ChRate = true };
+            timeSlip.SetActivityID(5);
+            Assert.Equal(2, timeSlip.RateType);
+            timeSlip.RateType = 1;
+            timeSlip.ChRateType = true;
+            timeSlip.SetActivityID(5);
+            Assert.Equal(1, timeSlip.RateType);
         }
 
         [Fact]

@@ -513,7 +513,7 @@ namespace quaviVio.DataModel
                 else
                 {
                     // The activity rate type applies only when the activity is the rate source.
-                    if (!ChRate && activity.RATETYPE != null && RateSource == (int)RateSourceType.Activity)
+                    if (!ChRateType && activity.RATETYPE != null && RateSource == (int)RateSourceType.Activity)
                     {
                         RateType = byte.Parse(activity.RATETYPE);
                     }

@@ -55,7 +55,8 @@ namespace quaviVio.DataSync
         }
 
         /// <summary>
-        /// Does nothing when no names are queued, so uploading stays false.
+        /// Does nothing when no names are queued, so uploading stays false. A failed transfer
+        /// clears uploading and is thrown on to the caller.
         /// </summary>
         public async Task uploadImages()
         {
@@ -72,11 +73,10 @@ namespace quaviVio.DataSync
                 {
                     uploading = true;
                     // A fresh list per run; the progress handler compares it with uploadList to
-                    // decide when every file is done, and then empties uploadList, so the loop
-                    // goes over a copy.
+                    // decide when every file is done.
                     uploadedList = new List<String>();
 
-                    foreach (String fileName in uploadList.ToList())
+                    foreach (String fileName in uploadList)
                     {
                         TransferUtilityUploadRequest uploadRequest = new TransferUtilityUploadRequest();
                         uploadRequest.UploadProgressEvent += new EventHandler<UploadProgressArgs>(uploadDisplayProgress);
@@ -85,11 +85,17 @@ namespace quaviVio.DataSync
                         uploadRequest.FilePath = imagePath(fileName);
                         await fileTransferUtility.UploadAsync(uploadRequest);
                     }
+                    // Every queued name was sent, so the queue starts again empty.
+                    uploadList = new List<String>();
+                    uploading = false;
                 }
-                catch (AmazonS3Exception amazonS3Exception)
+                catch (Exception exception)
                 {
-                    System.Console.WriteLine(amazonS3Exception.Message,
-                                         amazonS3Exception.InnerException);
+                    System.Console.WriteLine(exception.Message,
+                                         exception.InnerException);
+                    // The names stay queued for the next run, and the caller gets the failure.
+                    uploading = false;
+                    throw;
                 }
             }
         }
@@ -103,15 +109,14 @@ namespace quaviVio.DataSync
             {
                 String fileName = System.IO.Path.GetFileName(args.FilePath);
                 uploadedList.Add(fileName);
-                // uploading is cleared only when every queued name has finished, matched by file
-                // name alone; the queue is emptied then too. Events arrive on background threads,
-                // possibly after UploadAsync has returned.
+                // uploading is cleared when every queued name has sent its last byte, matched by
+                // file name alone, or when uploadImages has seen every upload succeed. Events
+                // arrive on background threads, possibly after UploadAsync has returned.
                 if (uploadList.Count == uploadedList.Count)
                 {
                     if (uploadList.All(uploadedList.Contains))
                     {
                         uploading = false;
-                        uploadList.Clear();
                     }
                 }
                 if (uploadProgress != null)
@@ -121,7 +126,7 @@ namespace quaviVio.DataSync
             Console.WriteLine( args );
         }
 
-		public void downloadImage(string outputPath, string fileName)
+		public async Task downloadImage(string outputPath, string fileName)
 		{
             credentials = new CognitoAWSCredentials("us-east-1:00000000-0000-0000-0000-000000000000", bucketRegion ); //REPLACE WITH IDENTITY POOL ID
 
@@ -140,13 +145,14 @@ namespace quaviVio.DataSync
 
 				downloadRequest.FilePath = outputPath;
 
-				// Not awaited, so this returns before the download ends and transfer failures do
-				// not reach the catch; progress arrives through downloadProgress.
-				fileTransferUtility.DownloadAsync( downloadRequest );
+				// Awaited, so transfer failures reach the catch and the caller; progress arrives
+				// through downloadProgress.
+				await fileTransferUtility.DownloadAsync( downloadRequest );
 			}
 			catch( AmazonS3Exception amazonS3Exception )
 			{
 				System.Console.WriteLine( amazonS3Exception.Message, amazonS3Exception.InnerException );
+				throw;
 			}
 		}
 
@@ -156,13 +162,13 @@ namespace quaviVio.DataSync
 				downloadProgress( args.PercentDone, args.IsCompleted );
 		}
 
-		public void downloadImageForSlip( SlipDataClass slip )
+		public async Task downloadImageForSlip( SlipDataClass slip )
 		{
 			// Slips with no attachment name are skipped.
 			if( slip.attachmentName != null && slip.attachmentName.Length > 0 )
 			{
 				string savePath = filePathForSlip( slip );
-				downloadImage( savePath, slip.attachmentName );
+				await downloadImage( savePath, slip.attachmentName );
 			}
 		}
 

@@ -16,6 +16,7 @@ namespace quaviVio.Managers
       {
         var graphics = control.CreateGraphics();
         this.dpi = graphics.DpiX; // DPI is equal in both X and Y - just an assumption
+        graphics.Dispose();
         // At 144 DPI the factor is 1.5, so Scale(100) gives 150.
         this.dpiFactor = this.dpi / 96.0; // 96 is default "just because" DPI
       }
