@@ -845,8 +845,7 @@ namespace quaviVio
                         var existingSlip = originalSlip != null;
                         // A change is kept only if it passes every current filter: the column
                         // filters, a fresh database read, not deleted, the user restriction when
-                        // SecurityHideSlips is on, and the date range. Slip type is not checked at
-                        // this step.
+                        // SecurityHideSlips is on, the slip type, and the date range.
                         var include = IncludeSlip(slip);
                         if (include)
                         {
@@ -859,6 +858,10 @@ namespace quaviVio
                         if (include && Properties.Settings.Default.SecurityHideSlips && Properties.Settings.Default.SettingDefaultUser > 0)
                         {
                             include = slip.UserID == Properties.Settings.Default.SettingDefaultUser;
+                        }
+                        if (include && !allRadioButton.Checked)
+                        {
+                            include = slip.IsExpense == expenseRadioButton.Checked;
                         }
                         if (include)
                         {

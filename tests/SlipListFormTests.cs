@@ -95,6 +95,9 @@ namespace quaviVio.Tests
             Field<RadioButton>("expenseRadioButton").Checked = true;
             WaitForTotals("1");
             Assert.Equal(10m, ((SlipDataClass)listView.Objects.Cast<object>().Single()).Value());
+            // A time slip saved meanwhile stays out of the expense list.
+            database.dataChanged("SLIP", new List<SlipDataClass> { AddSlip(2, DateTime.Today, 600, s => s.BillingStatus = 2) });
+            Assert.Equal(1, listView.GetItemCount());
 
             Field<RadioButton>("totalBillableRadioButton").Checked = true;
             Assert.Equal("0", Field<Label>("totalSlipsLabel").Text);

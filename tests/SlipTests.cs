@@ -77,6 +77,20 @@ namespace quaviVio.Tests
         }
 
         [Fact]
+        public void DuplicateIsANewRecordWithItsTimerOff()
+        {
+            var slip = new SlipDataClass { RECID = 5, TID = 7, onlineId = "on1", Desc = "Call", Time = 60 };
+            slip.TurnOnOffTimer(true);
+
+            var copy = SlipDataClass.Duplicate(slip);
+
+            Assert.Equal(0, copy.RECID);
+            Assert.Null(copy.onlineId);
+            Assert.Equal("Call", copy.Desc);
+            Assert.False(copy.TimerOn);
+        }
+
+        [Fact]
         public void BillingStatusNameCountsFromOne()
         {
             var slip = new SlipDataClass();

@@ -41,12 +41,15 @@ namespace quaviVio.Tests
             int now = (int)DateTime.Now.TimeOfDay.TotalSeconds;
             int started = Math.Max(0, now - 60);
             var slip = AddSlip(1, DateTime.Today, 100, s => { s.TimerOn = true; s.TimerDateTime = started; });
+            // A start later in the day than now was yesterday's: 23 h 59 min ago.
+            var overnight = AddSlip(1, DateTime.Today, 0, s => { s.TimerOn = true; s.TimerDateTime = (now + 60) % 86400; });
 
             SlipTimerManager.Instance.StopAllTimers();
 
             var stored = database.RefreshSlip(new SlipDataClass { RECID = slip.RECID });
             Assert.False(stored.TimerOn);
             Assert.InRange(stored.Time, 100 + now - started, 110 + now - started);
+            Assert.InRange(database.RefreshSlip(new SlipDataClass { RECID = overnight.RECID }).Time, 86340, 86350);
         }
     }
 }

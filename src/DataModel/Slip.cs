@@ -54,13 +54,19 @@ namespace quaviVio.DataModel
         public bool TimerOn { get; set; }
 
         /// <summary>
-        /// Stored as seconds since midnight today. Example: 3600 sets the timer start to 01:00
-        /// today, and reading gives 3600 back; the date part is lost.
+        /// Stored as seconds since midnight. Example: 3600 sets the timer start to 01:00 today, or
+        /// to 01:00 yesterday before 01:00, as a start later than now is from a timer that ran past
+        /// midnight; reading gives 3600 back.
         /// </summary>
         public int TimerDateTime  // Seconds assumes midnight = 0.
         {
             get { return (int)_timerDateTime.TimeOfDay.TotalSeconds; }
-            set { _timerDateTime = System.DateTime.Today.AddSeconds(value); }
+            set
+            {
+                _timerDateTime = System.DateTime.Today.AddSeconds(value);
+                if (_timerDateTime > System.DateTime.Now)
+                    _timerDateTime = _timerDateTime.AddDays(-1);
+            }
         }
         private System.DateTime _timerDateTime;  // Time is stored as seconds per day. The TimerDateTime stores seconds offset this times midnight.
 
@@ -108,8 +114,8 @@ namespace quaviVio.DataModel
         }
 
         /// <summary>
-        /// A copy that will be saved as a new record: ids and online identity are cleared and
-        /// change flags reset, so defaults can apply again.
+        /// A copy that will be saved as a new record: ids and online identity are cleared, the
+        /// timer is off, and change flags reset, so defaults can apply again.
         /// </summary>
         public static SlipDataClass Duplicate(SlipDataClass copyFrom)
         {
@@ -120,6 +126,7 @@ namespace quaviVio.DataModel
             copyTo.onlineIdRequested = false;
             copyTo.addRecordId = null;
             copyTo.newRecord = true;
+            copyTo.TimerOn = false;
             copyTo.ResetChangedFlags();
             return copyTo;
         }
