@@ -23,9 +23,9 @@ namespace quaviVio.DataModel {
 
         public static Tuple<DateTime, DateTime> thisWeek() {
             DateTime today = DateTime.Today;
-            DateTime weekEnd = DateTime.Today.AddDays(-(int)today.DayOfWeek);
-            DateTime weekStart = DateTime.Today.AddDays(6 - (int)today.DayOfWeek);
-            return Tuple.Create(weekEnd, weekStart);
+            DateTime weekStart = DateTime.Today.AddDays(-(int)today.DayOfWeek);
+            DateTime weekEnd = DateTime.Today.AddDays(6 - (int)today.DayOfWeek);
+            return Tuple.Create(weekStart, weekEnd);
         }
 
         public static Tuple<DateTime, DateTime> thisMonth() {
@@ -98,7 +98,7 @@ namespace quaviVio.DataModel {
         }        
                 
         public static int HoursFromSeconds(int seconds) {
-            return (int)seconds / 3600;
+            return seconds / 3600;
         }
 
         public static int HoursFromSeconds(int seconds, Increment increment) {
@@ -115,7 +115,7 @@ namespace quaviVio.DataModel {
                     }
                 }
                 else {
-                    numMins = (int)(Math.Ceiling((double)numMins / (double)minIncrement * minIncrement)) + minIncrement;
+                    numMins = (int)(Math.Ceiling((double)numMins / minIncrement * minIncrement)) + minIncrement;
                 }
                 // Rounding can only push the minutes up to the next hour, so at most one hour is
                 // carried.
@@ -140,7 +140,7 @@ namespace quaviVio.DataModel {
                     numMins = numMins + minIncrement;
                 }
             }else {
-                numMins = (int)(Math.Ceiling((double)numMins / (double)minIncrement) * minIncrement);
+                numMins = (int)(Math.Ceiling((double)numMins / minIncrement) * minIncrement);
             }
             // Going back through seconds wraps 60 minutes to 0, so the carried hour is not counted
             // twice. 59:30 with 15-minute rounding gives 0 minutes here.
@@ -149,7 +149,7 @@ namespace quaviVio.DataModel {
         
         public static int MinutesFromSeconds(int seconds) {
             int numHours = HoursFromSeconds(seconds);
-            return ((int)seconds - (numHours * 3600)) / 60;
+            return (seconds - (numHours * 3600)) / 60;
         }
         
         /// <summary>
