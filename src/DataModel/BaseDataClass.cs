@@ -40,8 +40,8 @@ namespace quaviVio.DataModel
                     object value = prop.GetValue(copyFrom);
                     if (value != null)
                     {
-                        PropertyInfo prop2 = GetType().GetProperty(prop.Name);
-                        prop2.SetValue(this, value);
+                        PropertyInfo thisProp = GetType().GetProperty(prop.Name);
+                        thisProp.SetValue(this, value);
                     }
                 }
             }

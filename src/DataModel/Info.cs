@@ -7,7 +7,7 @@ namespace quaviVio.DataModel
     /// Shared account settings record, synced under the "INFO" table name used by the base class
     /// insert and update helpers.
     /// </summary>
-    public class InfoDataClass : quaviVio.DataModel.BaseDataClass
+    public class InfoDataClass : BaseDataClass
     {
         public string DBID { get; set; }
         public string SEC_HIDESLIPS { get; set; }

@@ -6,7 +6,7 @@ namespace quaviVio.DataModel
     /// <summary>
     /// Reference record tied to a client through CLTID.
     /// </summary>
-    public class ReferenceDataClass : quaviVio.DataModel.BaseDataClass
+    public class ReferenceDataClass : BaseDataClass
     {
         // For storage in file and database.
         public string NN1 { get; set; }
@@ -42,7 +42,7 @@ namespace quaviVio.DataModel
         /// </summary>
         public virtual bool ShowNickname2()
         {
-            return quaviVio.Properties.Settings.Default.SettingNN2Reference;
+            return Properties.Settings.Default.SettingNN2Reference;
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace quaviVio.DataModel
     /// Work or expense slip. The related user, client, reference and activity are loaded lazily and
     /// cached until ResetRecord clears them.
     /// </summary>
-    public class SlipDataClass : quaviVio.DataModel.BaseDataClass
+    public class SlipDataClass : BaseDataClass
     {
         private UserDataClass _user;
         private ClientDataClass _client;
@@ -219,10 +219,10 @@ namespace quaviVio.DataModel
             addRecordId = null;
 
             // General for both.
-            BillingStatus = 1;  // Default is Billable.
-            RateSource = 0;  // 0 = USER
+            BillingStatus = (int)BillingStatusType.Billable + 1;
+            RateSource = (byte)RateSourceType.User;
             RateLevel = 1;
-            RateType = 1;
+            RateType = (byte)RateTypeType.Hourly;
 
             IsExpense = expense;
 
@@ -283,8 +283,8 @@ namespace quaviVio.DataModel
             }
 
             // Dates are stored as day counts since 1900 in string form.
-            StartDate = quaviVio.DataModel.TimeDateClass.daysSince1900(System.DateTime.Today).ToString();
-            EndDate = quaviVio.DataModel.TimeDateClass.daysSince1900(System.DateTime.Today).ToString();
+            StartDate = TimeDateClass.daysSince1900(System.DateTime.Today).ToString();
+            EndDate = TimeDateClass.daysSince1900(System.DateTime.Today).ToString();
             // Remembered dates apply only to plain new slips, so other create types keep today.
             if (Properties.Settings.Default.SettingCopyDates && createOption == SlipCreateType.Normal) // When importing from an email we want the current date.
             {
@@ -336,7 +336,7 @@ namespace quaviVio.DataModel
 
             if (EndDate != null)
             {
-                _endDate = DataModel.TimeDateClass.dateTimeFrom1900(EndDate);
+                _endDate = TimeDateClass.dateTimeFrom1900(EndDate);
             }
 
             _value = Value();
@@ -553,9 +553,8 @@ namespace quaviVio.DataModel
 
                 if (!ChHold && activity.DEFHOLD != null)
                 {
-                    byte tempHold = byte.Parse(activity.DEFHOLD);
                     // A stored hold default of 2 means held; any other value clears hold.
-                    Hold = tempHold == 2;
+                    Hold = byte.Parse(activity.DEFHOLD) == 2;
                 }
             }
         }
@@ -565,7 +564,7 @@ namespace quaviVio.DataModel
         /// </summary>
         public string UserNickName()
         {
-            if (quaviVio.Properties.Settings.Default.SettingNN2User)
+            if (Properties.Settings.Default.SettingNN2User)
             {
                 return _userNN2;
             }
@@ -574,7 +573,7 @@ namespace quaviVio.DataModel
 
         public string ClientNickName()
         {
-            if (quaviVio.Properties.Settings.Default.SettingNN2Client)
+            if (Properties.Settings.Default.SettingNN2Client)
             {
                 return _clientNN2;
             }
@@ -583,7 +582,7 @@ namespace quaviVio.DataModel
 
         public string ReferenceNickName()
         {
-            if (quaviVio.Properties.Settings.Default.SettingNN2Reference)
+            if (Properties.Settings.Default.SettingNN2Reference)
             {
                 return _referenceNN2;
             }
@@ -592,7 +591,7 @@ namespace quaviVio.DataModel
 
         public string ActivityNickName()
         {
-            if (quaviVio.Properties.Settings.Default.SettingNN2Activity)
+            if (Properties.Settings.Default.SettingNN2Activity)
             {
                 return _activityNN2;
             }
@@ -618,7 +617,7 @@ namespace quaviVio.DataModel
 
         public int TimeWithRounding()
         {
-            return DataModel.TimeDateClass.RoundedTime(TimeInSeconds());
+            return TimeDateClass.RoundedTime(TimeInSeconds());
         }
 
         /// <summary>
@@ -650,7 +649,7 @@ namespace quaviVio.DataModel
         public System.DateTime Date()
         {
             // Note: Unlike quaraTor, date is always the same as EndDate and StartDate is ignored.
-            return DataModel.TimeDateClass.dateTimeFrom1900(EndDate);
+            return TimeDateClass.dateTimeFrom1900(EndDate);
         }
 
         public System.DateTime SlipListDate()
@@ -792,13 +791,13 @@ namespace quaviVio.DataModel
             else
             {
                 decimal rate = RateValue();
-                if (RateType == 2 /* per session flat rate */)
+                if (RateType == (byte)RateTypeType.Flat)
                 {
                     _value = rate;
                 }
                 else
                 {
-                    _value = rate * ((decimal)TimeWithRounding() / new decimal(60) / new decimal(60));
+                    _value = rate * ((decimal)TimeWithRounding() / 60 / 60);
                 }
             }
             return _value;
@@ -815,7 +814,7 @@ namespace quaviVio.DataModel
         /// </summary>
         public string ValueString()
         {
-            if (!quaviVio.Properties.Settings.Default.SecuritySeeRates)
+            if (!Properties.Settings.Default.SecuritySeeRates)
             {
                 return "";
             }
@@ -834,7 +833,7 @@ namespace quaviVio.DataModel
         public string TimeString()
         {
             // Shows stored Time only, not the running timer; "hh" wraps past 24 hours.
-            TimeSpan t = TimeSpan.FromSeconds(Convert.ToDouble(Time));
+            TimeSpan t = TimeSpan.FromSeconds(Time);
             return t.ToString("hh\\:mm\\:ss");
         }
 

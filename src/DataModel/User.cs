@@ -7,14 +7,14 @@ namespace quaviVio.DataModel
     /// User record; the second nickname follows the user setting, and REQAPPROVAL of 1 makes new
     /// slips start pending.
     /// </summary>
-    public class UserDataClass : quaviVio.DataModel.NameBaseDataClass
+    public class UserDataClass : NameBaseDataClass
     {
         public int REQAPPROVAL { get; set; }
         public string INITIALS { get; set; }
 
         public override bool ShowNickname2()
         {
-            return quaviVio.Properties.Settings.Default.SettingNN2User;
+            return Properties.Settings.Default.SettingNN2User;
         }
 
         public void InsertIntoSyncDatabase(SQLiteCommand databaseCommand)
