@@ -21,7 +21,7 @@ namespace quaviVio
     {
         bool updatingData = false;
         bool startingUp = true;
-        int selectedType = 0; // 0 = all, 1 = time, 2 = expense
+        int selectedType = (int)SlipType.All;
         int selectedAllIndex;
         int selectedTimeIndex;
         int selectedExpenseIndex;
@@ -60,11 +60,11 @@ namespace quaviVio
             listView.AlternateRowBackColor = Color.FromArgb(255, 243, 217);
             statusColumn.Renderer = new StatusRender();
             timeColumn.Renderer = new TimeQuantityRenderer();
-            if (selectedType == 0)
+            if (selectedType == (int)SlipType.All)
             {
                 allRadioButton.Checked = true;
             }
-            else if (selectedType == 1)
+            else if (selectedType == (int)SlipType.Time)
             {
                 timeRadioButton.Checked = true;
             }
@@ -139,9 +139,7 @@ namespace quaviVio
             contextMenuStrip.Font = new Font("Segoe UI", settings.SettingFontSize == 8.25f ? 9.0f : settings.SettingFontSize);
             approvalMenuStrip.Font = new Font("Segoe UI", settings.SettingFontSize == 8.25f ? 9.0f : settings.SettingFontSize);
 
-            var location = settings.SlipListLocation;
             Location = settings.SlipListLocation;
-            var size = settings.SlipListSize;
             Size = scaleManager.ScaleSize(settings.SlipListSize);
 
             // Setting DateTimePicker.Value throws when the saved date is outside the picker's
@@ -164,9 +162,9 @@ namespace quaviVio
             }
 
             filterComboBox.SelectedIndex = settings.SlipListUseFilter;
-            allRadioButton.Checked = (settings.SlipListSlipType == 0);
-            timeRadioButton.Checked = (settings.SlipListSlipType == 1);
-            expenseRadioButton.Checked = (settings.SlipListSlipType == 2);
+            allRadioButton.Checked = (settings.SlipListSlipType == (int)SlipType.All);
+            timeRadioButton.Checked = (settings.SlipListSlipType == (int)SlipType.Time);
+            expenseRadioButton.Checked = (settings.SlipListSlipType == (int)SlipType.Expense);
             totalAllRadioButton.Checked = (settings.SlipListTotalOption == 0);
             totalBillableRadioButton.Checked = (settings.SlipListTotalOption == 1);
             totalUnbillableRadioButton.Checked = (settings.SlipListTotalOption == 2);
@@ -257,15 +255,15 @@ namespace quaviVio
             settings.SlipListUseFilter = filterComboBox.SelectedIndex;
             if (expenseRadioButton.Checked)
             {
-                settings.SlipListSlipType = 2;
+                settings.SlipListSlipType = (int)SlipType.Expense;
             }
             else if (timeRadioButton.Checked)
             {
-                settings.SlipListSlipType = 1;
+                settings.SlipListSlipType = (int)SlipType.Time;
             }
             else
             {
-                settings.SlipListSlipType = 0;
+                settings.SlipListSlipType = (int)SlipType.All;
             }
             if (totalUnbillableRadioButton.Checked)
             {
@@ -774,9 +772,9 @@ namespace quaviVio
             var settingStrings = new System.Collections.Specialized.StringCollection();
             settingStrings.Add(userNickname);
             userColumn.ValuesChosenForFiltering = settingStrings;
-            allRadioButton.Checked = (slipType == 0);
-            timeRadioButton.Checked = (slipType == 1);
-            expenseRadioButton.Checked = (slipType == 2);
+            allRadioButton.Checked = (slipType == (int)SlipType.All);
+            timeRadioButton.Checked = (slipType == (int)SlipType.Time);
+            expenseRadioButton.Checked = (slipType == (int)SlipType.Expense);
             filterComboBox.SelectedIndex = filterOption;
             startDateTimePicker.Value = startDate;
             endDateTimePicker.Value = endDate;
@@ -1408,8 +1406,8 @@ namespace quaviVio
         void ShowReport()
         {
             var reportRows = new List<object>();
-            var includedClients = GetReportData();
-            foreach (var row in includedClients)
+            var listingRows = GetReportData();
+            foreach (var row in listingRows)
             {
                 reportRows.Add(row);
             }
@@ -1471,7 +1469,7 @@ namespace quaviVio
                 if (!allRadioButton.Checked)
                 {
                     // was true before change
-                    selectedType = 0;
+                    selectedType = (int)SlipType.All;
                     selectedAllIndex = listView.SelectedIndex;
                 }
             }
@@ -1480,7 +1478,7 @@ namespace quaviVio
                 if (!timeRadioButton.Checked)
                 {
                     // was true before change
-                    selectedType = 1;
+                    selectedType = (int)SlipType.Time;
                     selectedTimeIndex = listView.SelectedIndex;
                 }
             }
@@ -1489,7 +1487,7 @@ namespace quaviVio
                 if (!expenseRadioButton.Checked)
                 {
                     // was true before change
-                    selectedType = 2;
+                    selectedType = (int)SlipType.Expense;
                     selectedExpenseIndex = listView.SelectedIndex;
                 }
             }
@@ -1544,9 +1542,9 @@ namespace quaviVio
             {
                 return;
             }
-            // For users who need approval, a slip with Status 0 is locked unless editApproved() is
-            // set or the current user can approve.
-            if (slip.User() != null && slip.User().REQAPPROVAL == 1 && slip.Status == 0 && !DatabaseManager.Instance.editApproved() && !SecurityManager.CanApproveSlips)
+            // For users who need approval, an approved slip is locked unless editApproved() is set
+            // or the current user can approve.
+            if (slip.User() != null && slip.User().REQAPPROVAL == 1 && slip.Status == (int)SlipStatusType.Completed && !DatabaseManager.Instance.editApproved() && !SecurityManager.CanApproveSlips)
             {
                 return;
             }
