@@ -80,10 +80,10 @@ namespace quaviVio
             SetupUsers();
             
             // slip details
-            timeIncrementComboBox.SelectedIndex = (int)settings.SettingRounding;
+            timeIncrementComboBox.SelectedIndex = settings.SettingRounding;
             // The setting is used directly as an index. A value outside 0 to 2 throws
             // ArgumentOutOfRangeException when the dialog loads.
-            onSlipSaveComboBox.SelectedIndex = (int)settings.SettingOnSlipSave;
+            onSlipSaveComboBox.SelectedIndex = settings.SettingOnSlipSave;
             decimalTimeCheckBox.Checked = settings.SettingDecimalTime;
             multiTimerCheckBox.Checked = settings.SettingAllowMultipleTimers;
             includeOnBillCheckbox.Checked = settings.SettingIncludeOnBill;
@@ -166,7 +166,7 @@ namespace quaviVio
                 }
                 
                 // subscription validation
-                DateTime subscriptionTimestamp = (DateTime)settings.SubscriptionLastValidated;
+                DateTime subscriptionTimestamp = settings.SubscriptionLastValidated;
 
                 // security settings
                 long defaultUserSetting = settings.SettingDefaultUser;
@@ -217,7 +217,7 @@ namespace quaviVio
             settings.SettingRounding = (byte)timeIncrementComboBox.SelectedIndex;
             // The stored number is the item index: 0 close, 1 stay, 2 new slip. Reordering the
             // items changes what saved values mean.
-            settings.SettingOnSlipSave = (int)onSlipSaveComboBox.SelectedIndex;
+            settings.SettingOnSlipSave = onSlipSaveComboBox.SelectedIndex;
             settings.SettingDecimalTime = decimalTimeCheckBox.Checked;
             settings.SettingAllowMultipleTimers = multiTimerCheckBox.Checked;
             settings.SettingIncludeOnBill = includeOnBillCheckbox.Checked;

@@ -31,7 +31,7 @@ namespace quaviVio {
                     // The hand turns 6 degrees per second, making one turn a minute. The -90
                     // starts it at 12 o'clock, and because screen y points down, it turns
                     // clockwise.
-                    int angle = (int)(timeInSec * 6 - 90);
+                    int angle = timeInSec * 6 - 90;
                     // Shortened by 6 pixels so the hand stays inside the watch face.
                     int len = (clockSize / 2) - 6;
                     double pointX = centerX + (len * Math.Cos(degreesToRadians(angle)));
@@ -74,7 +74,6 @@ namespace quaviVio {
                 StringFormat sformat = new StringFormat();
                 sformat.LineAlignment = StringAlignment.Center;
                 sformat.Alignment = StringAlignment.Center;
-                int textH = 21;
                 int textW = 52 + (r.Width - 90);
                 // Expenses have no clock, so the text is offset by the row height and fills the
                 // full row height.

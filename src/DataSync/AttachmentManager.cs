@@ -67,7 +67,7 @@ namespace quaviVio.DataSync
                 AmazonS3Client s3Client = new AmazonS3Client(credentials, bucketRegion);
                 TransferUtility fileTransferUtility = new TransferUtility(s3Client);
 
-                String cognitoId = credentials.GetIdentityId();
+                credentials.GetIdentityId();
 
                 try
                 {
@@ -133,7 +133,7 @@ namespace quaviVio.DataSync
 			AmazonS3Client s3Client = new AmazonS3Client( credentials, bucketRegion );
 			TransferUtility fileTransferUtility = new TransferUtility( s3Client );
 
-			String cognitoId = credentials.GetIdentityId();
+			credentials.GetIdentityId();
 
 			try
 			{
@@ -178,7 +178,7 @@ namespace quaviVio.DataSync
 
             AmazonS3Client s3Client = new AmazonS3Client(credentials, bucketRegion);
 
-            String cognitoId = credentials.GetIdentityId();
+            credentials.GetIdentityId();
 
             // As for uploads, the bucket is the base name and the database id goes into each key.
             var multiObjectDeleteRequest = new DeleteObjectsRequest
@@ -193,8 +193,7 @@ namespace quaviVio.DataSync
 
             try
             {
-                DeleteObjectsResponse response = s3Client.DeleteObjects(multiObjectDeleteRequest);
-                int successfulDeletes = response.DeletedObjects.Count;
+                s3Client.DeleteObjects(multiObjectDeleteRequest);
             }
             catch (DeleteObjectsException e)
             {

@@ -59,18 +59,17 @@ namespace quaviVio.Managers
             }
             set
             {
-                string val = value;
                 // At Maximum the stored password is wiped, so it must be entered again after a
                 // restart.
                 if (SecurityLevel != SecurityLevel.Maximum)
                 {
-                    KeychainManager.setSecureString("Password", val);
+                    KeychainManager.setSecureString("Password", value);
                 }
                 else
                 {
                     KeychainManager.deleteSecureString("Password");
                 }
-                _password = val;
+                _password = value;
             }
         }
 
